@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+
+namespace JALRINIX.UI.DataSource
+{
+    /// <summary>
+    /// Static holder for the ordered list of gradient brushes offered in a dropdown; positions in
+    /// the list are what IndexOf and Get exchange.
+    /// </summary>
+    public class GradientDropdownDataSource
+    {
+        private static readonly List<HDLinearGradientBrush> _DataSource = new List<HDLinearGradientBrush>();
+
+        public static List<HDLinearGradientBrush> DataSource
+        {
+            get
+            {
+                // The list fills on first read of DataSource only; until then IndexOf returns -1
+                // and Get returns null.
+                if (_DataSource.Count == 0)
+                {
+                    HDLinearGradientBrush GrayScaleGradientBrush = HDLinearGradientBrush.GrayScaleGradientBrush;
+                    HDLinearGradientBrush DEMGradientBrush = HDLinearGradientBrush.DEMGradientBrush;
+                    HDLinearGradientBrush RedGradientBrush = HDLinearGradientBrush.RedGradientBrush;
+                    HDLinearGradientBrush GreenRedGradientBrush = HDLinearGradientBrush.GreenRedGradientBrush;
+                    HDLinearGradientBrush GreenGradientBrush = HDLinearGradientBrush.GreenGradientBrush;
+                    HDLinearGradientBrush TerrainGradientBrush = HDLinearGradientBrush.TerrainGradientBrush;
+
+                    HDLinearGradientBrush GomplexGradientBrush = HDLinearGradientBrush.GomplexGradientBrush;
+
+                    HDLinearGradientBrush WikiSchwarzwaldGradientBrush = HDLinearGradientBrush.WikiSchwarzwaldGradientBrush;
+
+
+                    // This add order, not the declaration order above, fixes each brush's index,
+                    // so reordering changes stored or bound positions.
+                    _DataSource.Add(GrayScaleGradientBrush);
+                    _DataSource.Add(DEMGradientBrush);
+                    _DataSource.Add(RedGradientBrush);
+                    _DataSource.Add(TerrainGradientBrush);
+                    _DataSource.Add(GreenGradientBrush);
+                    _DataSource.Add(GreenRedGradientBrush);
+                    _DataSource.Add(WikiSchwarzwaldGradientBrush);
+                    _DataSource.Add(GomplexGradientBrush);
+
+
+                    return _DataSource;
+                }
+                else
+                {
+                    return _DataSource;
+                }
+            }
+        }
+
+        public static int IndexOf(HDLinearGradientBrush _HDLinearGradientBrush)
+        {
+
+            for (int i = 0; i < _DataSource.Count; i++)
+            {
+                // Brushes match by Name, not by reference, so a different instance with the same
+                // name gives the same index.
+                if (_HDLinearGradientBrush.Name == _DataSource[i].Name)
+                {
+                    return i;
+                }
+            }
+
+            return -1;
+        }
+
+        public static HDLinearGradientBrush Get(int _Index)
+        {
+
+            if (_DataSource.Count == 0)
+            {
+                return null;
+            }
+            // An index outside the list falls back to the first brush rather than failing.
+            try
+            {
+                return _DataSource[_Index];
+            }
+            catch (Exception)
+            {
+                return _DataSource[0];
+            }
+
+
+        }
+    }
+}
