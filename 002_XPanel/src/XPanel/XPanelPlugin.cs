@@ -29,9 +29,10 @@ namespace XPanel
         {
             Instance = this;
          
-            // Only RhinoApp_Initialized is subscribed, so the Show and Closed panel handlers in
-            // RhinoApp_Initialized1 are never attached.
+            // RhinoApp_Initialized starts Grasshopper, and RhinoApp_Initialized1 attaches the Show
+            // and Closed panel handlers.
             RhinoApp.Initialized += RhinoApp_Initialized;
+            RhinoApp.Initialized += RhinoApp_Initialized1;
         }
 
         private void RhinoApp_Initialized1(object sender, EventArgs e)
@@ -48,9 +49,9 @@ namespace XPanel
             if (e.PanelId == typeof(XRhinoPanel).GUID)
             {
                 XRhinoPanel panel = Panels.GetPanel<XRhinoPanel>(RhinoDoc.ActiveDoc);
-                // Turns on preview of the loaded definition while the panel is visible; this needs
-                // Doc to be set already.
-                panel.Doc.Preview(true);
+                // Turns on preview of the loaded definition while the panel is visible; before a
+                // definition is loaded Doc is null and there is nothing to preview.
+                panel.Doc?.Preview(true);
                 RhinoDoc.ActiveDoc.Views.Redraw();
             }
         }
@@ -63,7 +64,7 @@ namespace XPanel
             if (e.PanelId == typeof(XRhinoPanel).GUID)
             {
                 XRhinoPanel panel = Panels.GetPanel<XRhinoPanel>(RhinoDoc.ActiveDoc);
-                panel.Doc.Preview(false);
+                panel.Doc?.Preview(false);
                 RhinoDoc.ActiveDoc?.Views.Redraw();
             }
         }

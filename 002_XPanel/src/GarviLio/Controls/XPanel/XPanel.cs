@@ -153,10 +153,10 @@ namespace GarviLio.Controls.XPanel
 
 			titleHyperLink.Style.Add("text-decoration","none");
 
-			// The client ID is built by hand because the inner table is not in the control tree
-			// yet, so its ClientID is only its own ID; this prefix matches the ID it gets once
-			// rendered inside this naming container.
-			titleHyperLink.Attributes["onclick"] = "expandit('" + this.ClientID + "_" + moreinfoTable.ClientID + "', '" + this.HideImageUrl + "', '" + this.ShowImageUrl + "', '" + this.GroupName + "')";
+			// The client ID is built by hand from the inner table's ID, because the table is not in
+			// the control tree yet and an early ClientID may be kept (Mono does); this prefix
+			// matches the ID it gets once rendered inside this naming container.
+			titleHyperLink.Attributes["onclick"] = "expandit('" + this.ClientID + "_" + moreinfoTable.ID + "', '" + this.HideImageUrl + "', '" + this.ShowImageUrl + "', '" + this.GroupName + "')";
 
 			cell.Controls.Add(titleHyperLink);
 			row.Cells.Add(cell);
@@ -181,7 +181,7 @@ namespace GarviLio.Controls.XPanel
 					arrowImage.ImageUrl = this.ShowImageUrl;
 				HyperLink titleHyperLink1 = new HyperLink();
 				titleHyperLink1.Attributes["href"] = javaScriptVoid;
-				titleHyperLink1.Attributes["onClick"] =  "expandit('" + this.ClientID + "_" + moreinfoTable.ClientID + "', '" + this.HideImageUrl + "', '" + this.ShowImageUrl + "', '" + this.GroupName + "')";
+				titleHyperLink1.Attributes["onClick"] =  "expandit('" + this.ClientID + "_" + moreinfoTable.ID + "', '" + this.HideImageUrl + "', '" + this.ShowImageUrl + "', '" + this.GroupName + "')";
 				titleHyperLink1.Text = "Hello";
 				titleHyperLink1.Controls.Add(arrowImage);
 				cell.Controls.Add(titleHyperLink1);
