@@ -364,7 +364,7 @@ namespace GarviLio.Controls.XPanel {
 							script.Append("if (divs[i].id.indexOf(\"SectionPanel\") > -1 && divGroupName == groupName)\r\n");
 							script.Append("{\r\n");
 								script.Append("divs[i].style.display = closedDisplay;\r\n");
-								script.Append("var arrowname = divs[i].id.substring(0, itemId.indexOf(\";\")).replace(\"SectionPanel\", \"ArrowImage\");\r\n");
+								script.Append("var arrowname = divs[i].id.substring(0, divs[i].id.indexOf(\";\")).replace(\"SectionPanel\", \"ArrowImage\");\r\n");
 								script.Append("arrow1 = document.getElementById(arrowname);\r\n");
 								// Closed panels get the image named after the last ';' of the
 								// clicked item's id.
