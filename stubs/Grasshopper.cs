@@ -3,6 +3,10 @@
 // fills each parameter's data in wire order (from its sources, else from its persistent data;
 // a special object's data comes from its value), raises SolutionEnd, and bakes geometry into
 // a RhinoDoc. A parameter's data is a flat list of values, not a data tree.
+// An object is expired when it is new and when ExpireSolution is called on it, which also
+// expires its recipients and, through a component's input, the component. A solution
+// recalculates the expired objects only (NewSolution(true) expires every object first);
+// the others keep their data.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -139,19 +143,23 @@ namespace Grasshopper.Kernel
             return true;
         }
 
+        /// <summary>The top-level objects and the inputs of the components.</summary>
+        IEnumerable<IGH_DocumentObject> AllObjects => objects.Concat(objects.OfType<IGH_Component>().SelectMany(c => c.Params.Input));
+
         public IGH_DocumentObject FindObject(Guid id, bool topLevelOnly)
         {
-            var all = topLevelOnly ? objects : objects.Concat(objects.OfType<IGH_Component>().SelectMany(c => c.Params.Input));
-            return all.FirstOrDefault(o => o.InstanceGuid == id);
+            return (topLevelOnly ? objects : AllObjects).FirstOrDefault(o => o.InstanceGuid == id);
         }
 
         public void NewSolution(bool expireAllObjects)
         {
             lock (objects)
             {
-                var solved = new HashSet<GH_DocumentObject>();
+                if (expireAllObjects)
+                    foreach (GH_DocumentObject obj in AllObjects)
+                        obj.Expired = true;
                 foreach (GH_DocumentObject obj in objects)
-                    obj.Solve(solved);
+                    obj.Solve();
             }
             SolutionEnd?.Invoke(this, EventArgs.Empty);
         }
@@ -166,6 +174,9 @@ namespace Grasshopper.Kernel
         public Guid InstanceGuid { get; internal set; } = Guid.NewGuid();
         public string NickName { get; set; }
 
+        /// <summary>True from creation and from ExpireSolution until the object is solved.</summary>
+        internal bool Expired = true;
+
         /// <summary>The values that this object previews and bakes.</summary>
         internal abstract IEnumerable<object> PreviewData { get; }
 
@@ -176,7 +187,16 @@ namespace Grasshopper.Kernel
 
         public void ExpireSolution(bool recompute)
         {
+            Expire();
             if (recompute) OnPingDocument()?.NewSolution(false);
+        }
+
+        /// <summary>Expires this object and what lies downstream of it; what is expired already has that done.</summary>
+        internal virtual void Expire()
+        {
+            if (Expired) return;
+            Expired = true;
+            Owner?.Expire();
         }
 
         public void BakeGeometry(RhinoDoc doc, List<Guid> obj_ids)
@@ -185,7 +205,8 @@ namespace Grasshopper.Kernel
                 obj_ids.Add(doc.Objects.Add(geometry));
         }
 
-        internal abstract void Solve(HashSet<GH_DocumentObject> solved);
+        /// <summary>Recalculates the object, once its sources are solved, when it is expired.</summary>
+        internal abstract void Solve();
 
         /// <summary>Reads this object's own settings from its element in a definition file.</summary>
         internal virtual void Read(XElement element) { }
@@ -208,11 +229,20 @@ namespace Grasshopper.Kernel
             source.Recipients.Add(this);
         }
 
-        internal override void Solve(HashSet<GH_DocumentObject> solved)
+        internal override void Expire()
         {
-            if (!solved.Add(this)) return;
+            if (Expired) return;
+            base.Expire();
+            foreach (GH_Param recipient in Recipients)
+                recipient.Expire();
+        }
+
+        internal override void Solve()
+        {
+            if (!Expired) return;
+            Expired = false;
             foreach (GH_Param source in Sources)
-                source.Solve(solved);
+                source.Solve();
             var data = Sources.Count > 0 ? Sources.SelectMany(s => s.VolatileData).ToList() : LocalData().ToList();
             VolatileData.Clear();
             foreach (var item in data)
@@ -245,10 +275,12 @@ namespace Grasshopper.Kernel
             Params.Input.Add(param);
         }
 
-        internal override void Solve(HashSet<GH_DocumentObject> solved)
+        internal override void Solve()
         {
+            if (!Expired) return;
+            Expired = false;
             foreach (GH_Param input in Params.Input)
-                input.Solve(solved);
+                input.Solve();
         }
     }
 }

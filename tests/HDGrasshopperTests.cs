@@ -34,7 +34,7 @@ namespace Tests
 
             Assert.Equal(new[] { "Length:GH_NumberSlider", "Label:Param_String", "Mode:GH_ValueList", "Layers:GH_ValueList", "Colour:GH_ColourSwatch", "Pt:Param_Point" },
                 doc.InputParams.Select(p => p.NickName + ":" + p.ComponentType.Name));
-            Assert.Equal(new[] { "Length out:Param_Number", "Label out:Param_String", "Preview:GH_CustomPreviewComponent" },
+            Assert.Equal(new[] { "Length out:Param_Number", "Label out:Param_String", "Layers out:Param_String", "Preview:GH_CustomPreviewComponent" },
                 doc.OutputParams.Select(p => p.NickName + ":" + p.ComponentType.Name));
             Assert.IsType<HDValueListParam>(Input(doc, "Mode"));
             Assert.IsType<HDCheckListParam>(Input(doc, "Layers"));
@@ -103,7 +103,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ValueListsSelectTheirItems()
+        public async System.Threading.Tasks.Task ValueListsSelectTheirItems()
         {
             HGH_Document doc = Load();
             HDParamBase checkList = Input(doc, "Layers");
@@ -112,6 +112,8 @@ namespace Tests
 
             roof.IsSelected = true;
             Assert.Equal(new[] { true, true }, layers.ListItems.Select(i => i.Selected));
+            await doc.RunSolution();
+            Assert.Equal("walls" + Environment.NewLine + "roof", Output(doc, "Layers out").Data);
             roof.IsSelected = false;
             Assert.Equal(new[] { true, false }, layers.ListItems.Select(i => i.Selected));
 

@@ -62,12 +62,14 @@ namespace HD.Grasshopper
         }
 
         /// <summary>
-        /// Solves on a worker thread, so a caller on the UI thread may wait for it.
+        /// Expires every object and solves on a worker thread, so changes that expire nothing
+        /// (persistent data, a list item's selection) are taken in, and a caller on the UI
+        /// thread may wait for it.
         /// </summary>
         public Task RunSolution()
         {
             GH_Document current = doc;
-            return Task.Run(() => current?.NewSolution(false));
+            return Task.Run(() => current?.NewSolution(true));
         }
 
         public void Preview(bool show)
