@@ -180,11 +180,11 @@ namespace JALRINIX.UI.Control
             this.UpperSlider.Value = this.UpperValue;
             this.LowerSlider.Value = this.LowerValue;
 
-            // The widths scale by Width divided by MaxValue, which assumes MinValue is 0. With
-            // Width 200, Max 10 and Upper 5, RightWidth is 100. An unset Width is NaN and gives
-            // NaN.
-            this.RightWidth = this.Width * (this.MaxValue - this.UpperSlider.Value) * 1d / this.MaxValue;
-            this.LeftWidth = this.Width * (this.LowerSlider.Value * 1d) / this.MaxValue;
+            // The widths scale by the sliders' laid-out width divided by MaxValue, as in the
+            // thumb handlers, which assumes MinValue is 0. With width 200, Max 10 and Upper 5,
+            // RightWidth is 100.
+            this.RightWidth = this.UpperSlider.ActualWidth * (this.MaxValue - this.UpperSlider.Value) * 1d / this.MaxValue;
+            this.LeftWidth = this.LowerSlider.ActualWidth * (this.LowerSlider.Value * 1d) / this.MaxValue;
 
             this.Range = UpperValue - LowerValue;
         }
@@ -214,8 +214,6 @@ namespace JALRINIX.UI.Control
             // This mirrors the upper handler: the lower thumb pushes the upper thumb up instead of
             // crossing it.
             this.UpperSlider.Value = Math.Max(this.UpperSlider.Value, this.LowerSlider.Value);
-            // ActualWidth is used here, while Loaded uses Width, so the two can give different
-            // left widths.
             this.LeftWidth = this.LowerSlider.ActualWidth * (this.LowerSlider.Value * 1d) / this.MaxValue;
             var rangeValue = this.UpperSlider.Value - this.LowerSlider.Value;
             if (this.Range != rangeValue)

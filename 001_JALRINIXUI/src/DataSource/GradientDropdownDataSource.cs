@@ -15,8 +15,7 @@ namespace JALRINIX.UI.DataSource
         {
             get
             {
-                // The list fills on first read of DataSource only; until then IndexOf returns -1
-                // and Get returns null.
+                // The list fills on first read of DataSource, which IndexOf and Get also do.
                 if (_DataSource.Count == 0)
                 {
                     HDLinearGradientBrush GrayScaleGradientBrush = HDLinearGradientBrush.GrayScaleGradientBrush;
@@ -55,7 +54,7 @@ namespace JALRINIX.UI.DataSource
         public static int IndexOf(HDLinearGradientBrush _HDLinearGradientBrush)
         {
 
-            for (int i = 0; i < _DataSource.Count; i++)
+            for (int i = 0; i < DataSource.Count; i++)
             {
                 // Brushes match by Name, not by reference, so a different instance with the same
                 // name gives the same index.
@@ -71,7 +70,7 @@ namespace JALRINIX.UI.DataSource
         public static HDLinearGradientBrush Get(int _Index)
         {
 
-            if (_DataSource.Count == 0)
+            if (DataSource.Count == 0)
             {
                 return null;
             }

@@ -153,8 +153,9 @@ namespace JALRINIX.UI.DataSource
                 }
                 // Reached when no adjacent pair brackets stp. For example, with the Red preset
                 // (stops at 0.15 and 0.85) a stp of 0.1 or 0.9 falls outside the first and last
-                // stops, and red is returned.
-                return System.Drawing.Color.Red;
+                // stops, and the nearer end stop's color is returned, as the brush paints it.
+                Color end = stp < stops.First().Offset ? stops.First().Color : stops.Last().Color;
+                return System.Drawing.Color.FromArgb(end.A, end.R, end.G, end.B);
             }
         }
 
@@ -194,10 +195,9 @@ namespace JALRINIX.UI.DataSource
             gsc.Add(split1);
             for (int i = 0; i < allSplit.Count; i++)
             {
-                // The interior stops are added with their original offsets and are not rescaled to
-                // the new 0..1 span. Example: with minp 0.2, maxp 0.6 and a stop at 0.5, the stop
-                // stays at 0.5 in the result and is not moved to 0.75.
-                gsc.Add(allSplit[i]);
+                // The interior stops are rescaled from minp..maxp to the new 0..1 span. Example:
+                // with minp 0.2, maxp 0.6 and a stop at 0.5, the stop moves to 0.75.
+                gsc.Add(new GradientStop(allSplit[i].Color, (allSplit[i].Offset - minp) / (maxp - minp)));
             }
             gsc.Add(split2);
             // This constructor is given no angle argument, unlike the presets, which pass an
