@@ -25,6 +25,7 @@ namespace Tests
             string decrypted = Path.GetTempFileName();
 
             EncryptFile.Encrypt(plain, encrypted, Key);
+            Assert.Equal(original, File.ReadAllBytes(plain));
             EncryptFile.Decrypt(encrypted, decrypted, Key);
 
             Assert.NotEqual(original, File.ReadAllBytes(encrypted));

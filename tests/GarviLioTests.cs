@@ -1,7 +1,9 @@
 using System.ComponentModel;
+using System.Diagnostics;
 using System.ComponentModel.Design.Serialization;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Web.UI;
@@ -56,6 +58,30 @@ namespace Tests
                 Assert.Equal(panel + "_SectionPanel;main;down.gif", tableId);
                 Assert.Contains("onclick=\"expandit(&#39;" + tableId + "&#39;", html);
             }
+        }
+
+        [Fact]
+        public void HeaderClickOpensItsPanelAndClosesTheOthersOfItsGroup()
+        {
+            string html = RenderExamplePage();
+            string script = Regex.Match(html, "<!--(.*?)-->", RegexOptions.Singleline).Groups[1].Value;
+            string click = WebUtility.HtmlDecode(Regex.Match(html, "onclick=\"(expandit\\(&#39;Help_[^\"]*)\"").Groups[1].Value);
+            // Node runs the page's script over its tables and arrow images, and then the timer.
+            string program = "function Image() {}\nvar timer, window = { setTimeout: function (code) { timer = code; } };\nvar all = {}, tables = [];\n"
+                + string.Concat(Regex.Matches(html, "<table id=\"([^\"]*)\"[^>]*style=\"display:(\\w+)\"").Cast<Match>().Select(m =>
+                    "tables.push(all['" + m.Groups[1].Value + "'] = { id: '" + m.Groups[1].Value + "', style: { display: '" + m.Groups[2].Value + "' } });\n"))
+                + string.Concat(Regex.Matches(html, "<img id=\"([^\"]*)\" src=\"([^\"]*)\"").Cast<Match>().Select(m =>
+                    "all['" + m.Groups[1].Value + "'] = { src: '" + m.Groups[2].Value + "' };\n"))
+                + "var document = { getElementById: function (id) { return all[id] || null; }, getElementsByTagName: function () { return tables; } };\n"
+                + script + "\n" + click + ";\neval(timer);\n"
+                + "console.log(tables.map(function (t) { return t.style.display; }) + ' ' + all['Nav_ArrowImage'].src + ' ' + all['Help_ArrowImage'].src);\n";
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, program);
+            var node = Process.Start(new ProcessStartInfo("node", path) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string output = node.StandardOutput.ReadToEnd() + node.StandardError.ReadToEnd();
+            node.WaitForExit();
+
+            Assert.Equal("none,inline down.gif up.gif", output.Trim());
         }
 
         [Fact]

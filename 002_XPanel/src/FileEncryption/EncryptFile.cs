@@ -12,19 +12,21 @@ namespace FileEncryption
             // The steam for the encrypted file
             FileStream outputfile = new FileStream(OutputFile, FileMode.Create);
 
-            // The stream for the input file
-            FileStream inputfile = new FileStream(InputFile, FileMode.Open, FileAccess.ReadWrite);
-
-            // Set the Key
-            byte[] pswd = Encoding.UTF8.GetBytes(key);
-
-            // Initiate the crypto code
-            Aes csp = Aes.Create();
-            csp.Key = pswd;
-            csp.IV = new byte[16];
+            FileStream inputfile = null;
 
             try
             {
+                // The stream for the input file
+                inputfile = new FileStream(InputFile, FileMode.Open, FileAccess.ReadWrite);
+
+                // Set the Key
+                byte[] pswd = Encoding.UTF8.GetBytes(key);
+
+                // Initiate the crypto code
+                Aes csp = Aes.Create();
+                csp.Key = pswd;
+                csp.IV = new byte[16];
+
                 // Create the encryptor
                 ICryptoTransform ict = csp.CreateEncryptor();
 
@@ -49,6 +51,9 @@ namespace FileEncryption
                     outputfile.WriteByte((byte)data);
                 }
 
+                // Take the state bytes off the input file again, so it is left as it was
+                inputfile.SetLength(inputfile.Length - 2);
+
                 // Cleanup
                 cs.Close();
                 cs.Dispose();
@@ -60,8 +65,8 @@ namespace FileEncryption
             catch (Exception e)
             {
                 // Cleanup
-                inputfile.Close();
-                inputfile.Dispose();
+                inputfile?.Close();
+                inputfile?.Dispose();
                 outputfile.Close();
                 outputfile.Dispose();
 
@@ -74,19 +79,21 @@ namespace FileEncryption
             // The steam for the encrypted file
             FileStream outputfile = new FileStream(outputFile, FileMode.Create);
 
-            // The stream for the input file
-            FileStream inputfile = new FileStream(inputFile, FileMode.Open, FileAccess.ReadWrite);
-
-            // Set the Key
-            byte[] pswd = Encoding.UTF8.GetBytes(key);
-
-            // Initiate the crypto code
-            Aes csp = Aes.Create();
-            csp.Key = pswd;
-            csp.IV = new byte[16];
+            FileStream inputfile = null;
 
             try
             {
+                // The stream for the input file
+                inputfile = new FileStream(inputFile, FileMode.Open, FileAccess.ReadWrite);
+
+                // Set the Key
+                byte[] pswd = Encoding.UTF8.GetBytes(key);
+
+                // Initiate the crypto code
+                Aes csp = Aes.Create();
+                csp.Key = pswd;
+                csp.IV = new byte[16];
+
                 // Create the decryptor
                 ICryptoTransform ict = csp.CreateDecryptor();
 
@@ -115,8 +122,8 @@ namespace FileEncryption
             catch (Exception e)
             {
                 // Cleanup
-                inputfile.Close();
-                inputfile.Dispose();
+                inputfile?.Close();
+                inputfile?.Dispose();
                 outputfile.Close();
                 outputfile.Dispose();
 

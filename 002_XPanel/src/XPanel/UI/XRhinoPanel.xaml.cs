@@ -104,10 +104,10 @@ namespace XPanel.UI
                     // chosen colour, keeping the list the same length.
                     gHColorValues.RemoveAt(gHColorValues.Count - 1);
                     gHColorValues.Insert(gHColorValues.Count, new ColorValue(rhinoColor, "Other"));
-                    box.SelectedItem = gHColorValues[gHColorValues.Count - 1];
                     // A new list is assigned to ItemsSource so the ComboBox rebuilds its items
-                    // from the new colour.
+                    // from the new colour, and only then can the new entry be selected.
                     box.ItemsSource = gHColorValues;
+                    box.SelectedItem = gHColorValues[gHColorValues.Count - 1];
                 }
             }
         }
@@ -377,17 +377,22 @@ namespace XPanel.UI
                 Doc.Dispose();
 
             // The definition is loaded from a copy under a random Guid name in ApplicationData;
-            // the copy is deleted once parsed.
+            // the copy is deleted once parsed, or once parsing fails.
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Guid.NewGuid().ToString()
                + ".gh");
             File.Copy(filePath, path);
-            GHParser parser = new GHParser(path);
-            Doc = parser.Load();
-            // The input area is shown only when the definition has at least one input.
-            if (Doc.InputParams.Count != 0)
-                IsDocLoad = true;
-
-            File.Delete(path);
+            try
+            {
+                GHParser parser = new GHParser(path);
+                Doc = parser.Load();
+                // The input area is shown only when the definition has at least one input.
+                if (Doc.InputParams.Count != 0)
+                    IsDocLoad = true;
+            }
+            finally
+            {
+                File.Delete(path);
+            }
             // Removes most-recent-file records whose files no longer exist, such as the temporary
             // copy that was just deleted.
             if (Instances.MruServer != null)

@@ -50,7 +50,7 @@ namespace GarviLio.Controls.XPanel {
 		[
 		Bindable(true),
 		Category("Appearance"),
-		DefaultValue(typeof(Color), "Color.White"),
+		DefaultValue(typeof(Color), "White"),
 		Description("Color used for the menu item background")
 		]
 		public Color BackColor {
@@ -64,7 +64,7 @@ namespace GarviLio.Controls.XPanel {
 		[
 		Bindable(true),
 		Category("Appearance"),
-		DefaultValue(typeof(Color), "Color.Black"),
+		DefaultValue(typeof(Color), "Black"),
 		Description("Color used for the menu item text")
 		]
 		public Color ForeColor {

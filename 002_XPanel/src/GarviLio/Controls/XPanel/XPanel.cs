@@ -430,7 +430,7 @@ namespace GarviLio.Controls.XPanel
 		[
 		Category("Appearance"),
 		Description("Color used for the menu header background"),
-		DefaultValue("#6699cc"),
+		DefaultValue(typeof(Color), "#6699cc"),
 		Bindable(true)
 		]
 		public Color HeaderBackColor
@@ -466,7 +466,7 @@ namespace GarviLio.Controls.XPanel
 		[
 		Category("Appearance"),
 		Description("Color used for the menu header text"),
-		DefaultValue(typeof(Color), "Color.White"),
+		DefaultValue(typeof(Color), "White"),
 		Bindable(true)
 		]
 		public Color HeaderForeColor
@@ -482,7 +482,7 @@ namespace GarviLio.Controls.XPanel
 		[
 		Category("Appearance"),
 		Description("Color of the border of the menu"),
-		DefaultValue(typeof(Color), "Color.Black"),
+		DefaultValue(typeof(Color), "Black"),
 		Browsable(true)
 		]
 		public override Color BorderColor
