@@ -10,11 +10,10 @@ namespace JALRINIX.UI.Control
     public partial class HDSeperatorControl : UserControl
     {
         /// <summary>
-        /// A default of null falls back to "Separator" through ??, so the label reads "Separator"
-        /// until Text is set.
+        /// The default is "Separator", so the label reads "Separator" until Text is set.
         /// </summary>
         public static readonly DependencyProperty TextProperty =
-               DependencyProperty.Register("Text", typeof(string), typeof(HDSeperatorControl), new PropertyMetadata(default(string) ?? "Separator"));
+               DependencyProperty.Register("Text", typeof(string), typeof(HDSeperatorControl), new PropertyMetadata("Separator"));
         public string Text
         {
             get { return (string)GetValue(TextProperty); }
@@ -26,7 +25,7 @@ namespace JALRINIX.UI.Control
         /// Border background.
         /// </summary>
         public static readonly DependencyProperty LineColorProperty =
-             DependencyProperty.Register("LineColor", typeof(SolidColorBrush), typeof(HDSeperatorControl), new PropertyMetadata(default(SolidColorBrush) ?? SystemColors.ControlDarkDarkBrush));
+             DependencyProperty.Register("LineColor", typeof(SolidColorBrush), typeof(HDSeperatorControl), new PropertyMetadata(SystemColors.ControlDarkDarkBrush));
 
         public SolidColorBrush LineColor
         {

@@ -87,7 +87,7 @@ namespace JALRINIX.UI.Control
         /// must use "Tick".
         /// </summary>
         public static readonly DependencyProperty TicksProperty =
-            DependencyProperty.Register("Tick", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(default(DoubleCollection) ?? null));
+            DependencyProperty.Register("Tick", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(null));
 
         public DoubleCollection TickValues
         {
@@ -105,7 +105,7 @@ namespace JALRINIX.UI.Control
             protected set { SetValue(RangeProperty, value); }
         }
 
-        public static readonly DependencyProperty LeftWdithProperty =
+        public static readonly DependencyProperty LeftWidthProperty =
             DependencyProperty.Register("LeftWidth", typeof(double), typeof(HRangeSliderControl), new UIPropertyMetadata(5.0));
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace JALRINIX.UI.Control
         /// </summary>
         public double LeftWidth
         {
-            get { return (double)GetValue(LeftWdithProperty); }
-            protected set { SetValue(LeftWdithProperty, value); }
+            get { return (double)GetValue(LeftWidthProperty); }
+            protected set { SetValue(LeftWidthProperty, value); }
         }
 
         public static readonly DependencyProperty RightWidthProperty =
@@ -183,8 +183,8 @@ namespace JALRINIX.UI.Control
             // The widths scale by the sliders' laid-out width divided by MaxValue, as in the
             // thumb handlers, which assumes MinValue is 0. With width 200, Max 10 and Upper 5,
             // RightWidth is 100.
-            this.RightWidth = this.UpperSlider.ActualWidth * (this.MaxValue - this.UpperSlider.Value) * 1d / this.MaxValue;
-            this.LeftWidth = this.LowerSlider.ActualWidth * (this.LowerSlider.Value * 1d) / this.MaxValue;
+            this.RightWidth = this.UpperSlider.ActualWidth * (this.MaxValue - this.UpperSlider.Value) / this.MaxValue;
+            this.LeftWidth = this.LowerSlider.ActualWidth * this.LowerSlider.Value / this.MaxValue;
 
             this.Range = UpperValue - LowerValue;
         }
@@ -198,7 +198,7 @@ namespace JALRINIX.UI.Control
             // Setting LowerSlider.Value here can raise LowerSlider_ValueChanged, which recomputes
             // the range too.
             this.LowerSlider.Value = Math.Min(this.UpperSlider.Value, this.LowerSlider.Value);
-            this.RightWidth = this.UpperSlider.ActualWidth * (this.MaxValue - this.UpperSlider.Value) * 1d / this.MaxValue;
+            this.RightWidth = this.UpperSlider.ActualWidth * (this.MaxValue - this.UpperSlider.Value) / this.MaxValue;
             var rangeValue = this.UpperSlider.Value - this.LowerSlider.Value;
             // The event is raised only when the span changes, and before Range is updated, so
             // handlers that read Range see the old value.
@@ -214,7 +214,7 @@ namespace JALRINIX.UI.Control
             // This mirrors the upper handler: the lower thumb pushes the upper thumb up instead of
             // crossing it.
             this.UpperSlider.Value = Math.Max(this.UpperSlider.Value, this.LowerSlider.Value);
-            this.LeftWidth = this.LowerSlider.ActualWidth * (this.LowerSlider.Value * 1d) / this.MaxValue;
+            this.LeftWidth = this.LowerSlider.ActualWidth * this.LowerSlider.Value / this.MaxValue;
             var rangeValue = this.UpperSlider.Value - this.LowerSlider.Value;
             if (this.Range != rangeValue)
             {

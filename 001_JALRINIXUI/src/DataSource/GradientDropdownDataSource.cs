@@ -18,28 +18,16 @@ namespace JALRINIX.UI.DataSource
                 // The list fills on first read of DataSource, which IndexOf and Get also do.
                 if (_DataSource.Count == 0)
                 {
-                    HDLinearGradientBrush GrayScaleGradientBrush = HDLinearGradientBrush.GrayScaleGradientBrush;
-                    HDLinearGradientBrush DEMGradientBrush = HDLinearGradientBrush.DEMGradientBrush;
-                    HDLinearGradientBrush RedGradientBrush = HDLinearGradientBrush.RedGradientBrush;
-                    HDLinearGradientBrush GreenRedGradientBrush = HDLinearGradientBrush.GreenRedGradientBrush;
-                    HDLinearGradientBrush GreenGradientBrush = HDLinearGradientBrush.GreenGradientBrush;
-                    HDLinearGradientBrush TerrainGradientBrush = HDLinearGradientBrush.TerrainGradientBrush;
-
-                    HDLinearGradientBrush GomplexGradientBrush = HDLinearGradientBrush.GomplexGradientBrush;
-
-                    HDLinearGradientBrush WikiSchwarzwaldGradientBrush = HDLinearGradientBrush.WikiSchwarzwaldGradientBrush;
-
-
-                    // This add order, not the declaration order above, fixes each brush's index,
-                    // so reordering changes stored or bound positions.
-                    _DataSource.Add(GrayScaleGradientBrush);
-                    _DataSource.Add(DEMGradientBrush);
-                    _DataSource.Add(RedGradientBrush);
-                    _DataSource.Add(TerrainGradientBrush);
-                    _DataSource.Add(GreenGradientBrush);
-                    _DataSource.Add(GreenRedGradientBrush);
-                    _DataSource.Add(WikiSchwarzwaldGradientBrush);
-                    _DataSource.Add(GomplexGradientBrush);
+                    // This add order fixes each brush's index, so reordering changes stored or bound
+                    // positions.
+                    _DataSource.Add(HDLinearGradientBrush.GrayScaleGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.DEMGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.RedGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.TerrainGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.GreenGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.GreenRedGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.WikiSchwarzwaldGradientBrush);
+                    _DataSource.Add(HDLinearGradientBrush.ComplexGradientBrush);
 
 
                     return _DataSource;

@@ -122,7 +122,7 @@ namespace JALRINIX.UI.DataSource
                 // Normalises Value into the 0..1 offset space of the stops. Example: MinValue 10,
                 // MaxValue 30, Value 15 gives stp 0.25. This step is only reached when MinValue <
                 // Value < MaxValue, so the divisor is positive in that case.
-                double stp = (Value - MinValue) * 1.0 / (MaxValue - MinValue);
+                double stp = (Value - MinValue) / (MaxValue - MinValue);
 
                 // Scans adjacent stop pairs in collection order and takes the first pair that
                 // brackets stp. The scan relies on the stops being sorted by ascending Offset,
@@ -476,7 +476,7 @@ namespace JALRINIX.UI.DataSource
         /// <summary>
         /// 获取热度/复杂渐变色画刷
         /// </summary>
-        public static HDLinearGradientBrush GomplexGradientBrush
+        public static HDLinearGradientBrush ComplexGradientBrush
         {
             get
             {
@@ -792,7 +792,7 @@ namespace JALRINIX.UI.DataSource
         /// <summary>
         /// 获取垂直(热度/复杂)渐变色画刷
         /// </summary>
-        public static HDLinearGradientBrush VGomplexGradientBrush
+        public static HDLinearGradientBrush VComplexGradientBrush
         {
             get
             {
