@@ -42,7 +42,7 @@ namespace HD.Grasshopper
         public static List<object> GetGuidReference(bool isSingle) => Pick(ObjectType.AnyObject, isSingle, true);
         public static List<object> GetGeometryReference(bool isSingle) => Pick(ObjectType.AnyObject, isSingle);
         public static List<object> GetBoxReference(bool isSingle) => Pick(ObjectType.Brep, isSingle);
-        public static List<object> GetLineRerfence(bool isSingle) => Pick(ObjectType.Curve, isSingle);
+        public static List<object> GetLineReference(bool isSingle) => Pick(ObjectType.Curve, isSingle);
 
         /// <summary>
         /// Asks for a file and gives back its path; a cancelled dialog throws, so the caller's

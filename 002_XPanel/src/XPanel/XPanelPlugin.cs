@@ -29,13 +29,13 @@ namespace XPanel
         {
             Instance = this;
          
-            // RhinoApp_Initialized starts Grasshopper, and RhinoApp_Initialized1 attaches the Show
+            // RhinoApp_Initialized starts Grasshopper, and AttachPanelHandlers attaches the Show
             // and Closed panel handlers.
             RhinoApp.Initialized += RhinoApp_Initialized;
-            RhinoApp.Initialized += RhinoApp_Initialized1;
+            RhinoApp.Initialized += AttachPanelHandlers;
         }
 
-        private void RhinoApp_Initialized1(object sender, EventArgs e)
+        private void AttachPanelHandlers(object sender, EventArgs e)
         {
             Panels.Closed += Panels_Closed;
             Panels.Show += Panels_Show;

@@ -10,9 +10,9 @@ namespace XPanel.Convertor
         {
             // Returns true only when both the bound value and the parameter are GH_PreviewMode and
             // equal, as in a radio-button group.
-            if (parameter is Grasshopper.Kernel.GH_PreviewMode dap && value is Grasshopper.Kernel.GH_PreviewMode hap)
+            if (parameter is Grasshopper.Kernel.GH_PreviewMode parameterMode && value is Grasshopper.Kernel.GH_PreviewMode valueMode)
             {
-                return hap == dap;
+                return valueMode == parameterMode;
             }
             return false;
 
@@ -22,12 +22,12 @@ namespace XPanel.Convertor
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             if (value == null || parameter == null) return null;
-            bool gg = (bool)value;
+            bool isChecked = (bool)value;
 
             string param = parameter.ToString();
 
             // Only a checked state maps back to the mode; unchecked returns null.
-            if (gg) return Enum.Parse(targetType, param);
+            if (isChecked) return Enum.Parse(targetType, param);
             return null;
 
         }

@@ -47,7 +47,7 @@ namespace XPanel.UI
             var args = new PropertyChangedEventArgs(propertyName);
             this.PropertyChanged?.Invoke(this, args);
         }
-        #region Fileds
+        #region Fields
 
         HGH_Document _Doc = null;
         bool _isDocload = false;
@@ -182,7 +182,7 @@ namespace XPanel.UI
                         obj = XSelector.GetBoxReference(IsSingle);
                         break;
                     case "Param_Line":
-                        obj = XSelector.GetLineRerfence(IsSingle);
+                        obj = XSelector.GetLineReference(IsSingle);
                         break;
 
                     default:
@@ -251,7 +251,7 @@ namespace XPanel.UI
 
                     using (StreamWriter writer = new StreamWriter(saveFileDialog.FileName, false))
                     {
-                        writer.Write((param.Data).ToString());
+                        writer.Write(param.Data);
                         writer.Flush();
                         writer.Close();
                     }
@@ -316,7 +316,7 @@ namespace XPanel.UI
             }
 
         }
-        private void SetMultiplyGeometryItemClick(object sender, RoutedEventArgs e)
+        private void SetMultipleGeometryItemClick(object sender, RoutedEventArgs e)
         {
             MenuItem menuItem = sender as MenuItem;
             if (menuItem.Tag == null) return;

@@ -56,7 +56,7 @@ namespace XPanel.UI.Selector
                             var listParam = item as HDCheckListParam;
                             if (listParam != null)
                             {
-                                dataTemplate = element.FindResource("CheckList_Selector") as DataTemplate; ;
+                                dataTemplate = element.FindResource("CheckList_Selector") as DataTemplate;
                             }
 
                         }
