@@ -9,7 +9,7 @@ namespace FileEncryption
     {
         public static void Encrypt(string InputFile, string OutputFile, string key)
         {
-            // The steam for the encrypted file
+            // The stream for the encrypted file
             FileStream outputfile = new FileStream(OutputFile, FileMode.Create);
 
             FileStream inputfile = null;
@@ -76,7 +76,7 @@ namespace FileEncryption
 
         public static void Decrypt(string inputFile, string outputFile, string key)
         {
-            // The steam for the encrypted file
+            // The stream for the encrypted file
             FileStream outputfile = new FileStream(outputFile, FileMode.Create);
 
             FileStream inputfile = null;

@@ -179,12 +179,12 @@ namespace GarviLio.Controls.XPanel
 					arrowImage.ImageUrl = this.HideImageUrl;
 				else
 					arrowImage.ImageUrl = this.ShowImageUrl;
-				HyperLink titleHyperLink1 = new HyperLink();
-				titleHyperLink1.Attributes["href"] = javaScriptVoid;
-				titleHyperLink1.Attributes["onClick"] =  "expandit('" + this.ClientID + "_" + moreinfoTable.ID + "', '" + this.HideImageUrl + "', '" + this.ShowImageUrl + "', '" + this.GroupName + "')";
-				titleHyperLink1.Text = "Hello";
-				titleHyperLink1.Controls.Add(arrowImage);
-				cell.Controls.Add(titleHyperLink1);
+				HyperLink arrowHyperLink = new HyperLink();
+				arrowHyperLink.Attributes["href"] = javaScriptVoid;
+				arrowHyperLink.Attributes["onClick"] =  "expandit('" + this.ClientID + "_" + moreinfoTable.ID + "', '" + this.HideImageUrl + "', '" + this.ShowImageUrl + "', '" + this.GroupName + "')";
+				arrowHyperLink.Text = "Hello";
+				arrowHyperLink.Controls.Add(arrowImage);
+				cell.Controls.Add(arrowHyperLink);
 			}
 
 			row.Cells.Add(cell);
@@ -221,10 +221,10 @@ namespace GarviLio.Controls.XPanel
 
 					if (item.ImageUrl != null && item.ImageUrl.Length > 0)
 					{
-						Image arrowImage1 = new Image();
-						arrowImage1.ImageUrl = item.ImageUrl;
-						arrowImage1.ImageAlign = ImageAlign.Middle;
-						cell.Controls.Add(arrowImage1);
+						Image itemImage = new Image();
+						itemImage.ImageUrl = item.ImageUrl;
+						itemImage.ImageAlign = ImageAlign.Middle;
+						cell.Controls.Add(itemImage);
 					}
 
 					cell.Controls.Add(new LiteralControl("&nbsp;"));
