@@ -87,7 +87,7 @@ namespace JALRINIX.UI.Control
         /// must use "Tick".
         /// </summary>
         public static readonly DependencyProperty TicksProperty =
-            DependencyProperty.Register("Tick", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(null));
+            DependencyProperty.Register("Tick", typeof(DoubleCollection), typeof(HRangeSliderControl), new UIPropertyMetadata(default(DoubleCollection)));
 
         public DoubleCollection TickValues
         {
